@@ -69,7 +69,10 @@ namespace password_generator_win
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            new Form6(AppUsername).ShowDialog();
+            using (Form6 form6 = new Form6(AppUsername))
+            {
+                form6.ShowDialog();
+            }
         }
 
         /// <summary>

@@ -150,6 +150,9 @@ namespace password_generator_win
                     dsTextbox3.BorderColor = Color.DarkRed;
                     return;
                 }
+                label4.Text = "";
+                dsTextbox3.BorderColor = Color.DarkBlue;
+                dsTextbox3.UnderlinedStyle = true;
                 // Cancel keeps the entered values and does nothing else.
                 if (dsTextbox1.Texts != "" && dsTextbox1.Texts != null && MessageBox.Show(Resource.about_str, Resource.about, MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
@@ -175,11 +178,15 @@ namespace password_generator_win
                     Form2 form2 = new Form2(accountdata, username);
                     Hide();
                     DialogResult dialogResult = form2.ShowDialog();
+                    form2.Dispose();
                     // Yes opens Form1 before this form closes. No re-reads the language setting
                     // and shows this form again. Any other result closes it.
                     if (dialogResult == DialogResult.Yes)
                     {
-                        new Form1().ShowDialog();
+                        using (Form1 form1 = new Form1())
+                        {
+                            form1.ShowDialog();
+                        }
                         Close();
                     }
                     else if (dialogResult == DialogResult.No)
