@@ -203,11 +203,11 @@ namespace password_generator_win
         }
 
         /// <summary>
-        /// Enter (char 13) moves to the next field. Handled keeps the key out of the box itself.
+        /// Enter moves to the next field. Handled keeps the key out of the box itself.
         /// </summary>
         private void dsTextbox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 dsTextbox2.Focus();
@@ -216,7 +216,7 @@ namespace password_generator_win
 
         private void dsTextbox2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 dsTextbox3.Focus();
@@ -225,7 +225,7 @@ namespace password_generator_win
 
         private void dsTextbox3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 // Enter in the confirm field runs the same checks as the button.

@@ -125,7 +125,7 @@ namespace password_generator_win
 
         private void dsTextbox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 dsTextbox2.Focus();
@@ -134,7 +134,7 @@ namespace password_generator_win
 
         private void dsTextbox2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 dsTextbox3.Focus();
@@ -143,7 +143,7 @@ namespace password_generator_win
 
         private void dsTextbox3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 // Enter in the confirm field runs the same checks as the button.
